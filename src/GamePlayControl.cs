@@ -30,6 +30,7 @@ public class GamePlayControl : MonoBehaviour {
     {
         // Play controls, score and pause button stay hidden until StartGame is called.
         sharedControl = this;
+        GameStage.Stage = GameStageType.Start;
         controlGO.SetActive(false);
         contrainScoreGO.SetActive(false);
         pauseButtonGO.SetActive(false);
@@ -54,6 +55,7 @@ public class GamePlayControl : MonoBehaviour {
 
     public void StartGame()
     {
+        GameStage.Stage = GameStageType.Play;
         contrainScoreGO.SetActive(true);
         pauseButtonGO.SetActive(true);
         ShowControl(true);
@@ -86,6 +88,7 @@ public class GamePlayControl : MonoBehaviour {
 
     public void ShowGameOver()
     {
+        GameStage.Stage = GameStageType.Start;
         StartCoroutine(GameOver());
     }
 
