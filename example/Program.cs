@@ -67,7 +67,7 @@ public static class Program
 		string[] words = command.Split(' ');
 		if (words[0] == "wait")
 		{
-			double frames = Math.Max(1, Math.Round(double.Parse(words[1], CultureInfo.InvariantCulture) / 0.02));
+			int frames = (int)Math.Max(1, Math.Round(double.Parse(words[1], CultureInfo.InvariantCulture) / 0.02));
 			for (int i = 0; i < frames; i++)
 				Engine.Frame(0.02f);
 		}
@@ -79,10 +79,11 @@ public static class Program
 		foreach (GameObject go in Engine.objects.Where(o => o.activeSelf))
 		{
 			line += " " + go.name;
+			Text text = go.GetComponent<Text>();
 			Image image = go.GetComponent<Image>();
 			SpriteRenderer renderer = go.GetComponent<SpriteRenderer>();
-			if (go.GetComponent<Text>() != null)
-				line += "=" + go.GetComponent<Text>().text;
+			if (text != null)
+				line += "=" + text.text;
 			if (image != null || renderer != null)
 				line += "=" + (image != null ? image.sprite : renderer.sprite)?.name;
 			if (go.GetComponent<MainHero>() != null)
