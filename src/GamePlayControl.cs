@@ -38,9 +38,9 @@ public class GamePlayControl : MonoBehaviour {
     }
 
     /// <summary>
-    /// Score and health are redrawn each physics step.
+    /// Score and health are redrawn, and Escape read, each frame.
     /// </summary>
-    void FixedUpdate()
+    void Update()
     {
         textScore.text = Common.TextScore(HeroInfo.Score);
         textHeath.text = "" + HeroInfo.Heath;

@@ -117,7 +117,7 @@ namespace UnityEngine
 		public static string scene;
 		internal static string next;
 		internal static KeyCode key;
-		static float time;
+		static float time, fixedTime;
 		// Each coroutine, with the scaled time at which it goes on.
 		static Dictionary<IEnumerator, float> routines = new Dictionary<IEnumerator, float>();
 
@@ -159,7 +159,8 @@ namespace UnityEngine
 				behaviour.started = true;
 				Call(behaviour, "Start");
 			}
-			if (Time.timeScale > 0f)
+			// A physics step each 0.02 s of scaled time, so a frame has none, one or more.
+			for (; fixedTime + 0.02f <= time + 0.0001f; fixedTime += 0.02f)
 				foreach (MonoBehaviour behaviour in Behaviours())
 					Call(behaviour, "FixedUpdate");
 			foreach (MonoBehaviour behaviour in Behaviours())

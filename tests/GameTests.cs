@@ -45,6 +45,8 @@ public class GameTests
 		Assert.Contains("=000000 heath=100 pauseButton control scorePanel", Run("StartGame"));
 		Assert.Matches("scale 0,.* pause scorePanel", Run("esc"));
 		Assert.Matches("scale 1,.* control", Run("ButtonResumeClicked"));
+		Engine.Frame(0.01f, KeyCode.Escape);
+		Assert.Contains("scale 0,", Run("wait 0"));
 	}
 
 	[Fact]
