@@ -32,8 +32,7 @@ public class MainHero : MonoBehaviour {
         topBody.Sit();
         bottomBody.Sit();
         // Faces left when left of x = 0, right otherwise.
-        Vector3 scale = new Vector3((transform.position.x < 0f ? -1 : 1), 1f, 1f);
-        transform.localScale = scale;
+        transform.localScale = new Vector3(transform.position.x < 0f ? -1 : 1, 1f, 1f);
     }
 
     IEnumerator Jump(float delay)
