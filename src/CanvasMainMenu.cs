@@ -69,6 +69,6 @@ public class CanvasMainMenu : MonoBehaviour {
 		// Icon follows the sound flag, so it must be read after ChangeAudioVolume and after any
 		// toggle.
 		string path = Common.IsSoundOn ? "vol1" : "vol2";
-		iconSound.GetComponent<Image> ().sprite = Resources.Load<Sprite> ("Image/Scene/" + path);
+		iconSound.sprite = Resources.Load<Sprite> ("Image/Scene/" + path);
 	}
 }
